@@ -1,11 +1,11 @@
 #!/bin/bash
-# Builds TestProj and the user32 stand-in, runs it on Xvfb: the pointer must go 2 px left and back.
+# Builds MouseJiggler and the user32 stand-in, runs it on Xvfb: the pointer must go 2 px left and back.
 cd "$(dirname "$0")"
-p=src/WELNELIO/Content/_INTERNAL/BehaviorTree/Behav3/TestProj
+p=src/MouseJiggler
 t=$(mktemp -d)
 b=$p/bin/Debug/net48
 dotnet build -v q $p && gcc -shared -fPIC -o $b/libuser32.so stubs/user32.c -lX11 || exit 1
-xvfb-run -a bash -c "xdotool getmouselocation; mono $b/TestProj.exe > $t/log &
+xvfb-run -a bash -c "xdotool getmouselocation; mono $b/MouseJiggler.exe > $t/log &
   for i in {1..35}; do xdotool getmouselocation; sleep 0.1; done; kill \$!" > $t/xy
 xs=$(sed 's/x:\([0-9]*\).*/\1/' $t/xy)
 x0=${xs%%$'\n'*}
