@@ -5,7 +5,7 @@ p=src/MouseJiggler
 t=$(mktemp -d)
 b=$p/bin/Debug/net48
 dotnet build -v q $p && gcc -shared -fPIC -o $b/libuser32.so stubs/user32.c -lX11 || exit 1
-xvfb-run -a bash -c "xdotool getmouselocation; mono $b/MouseJiggler.exe > $t/log &
+xvfb-run -a -s -noreset bash -c "xdotool getmouselocation; mono $b/MouseJiggler.exe > $t/log &
   for i in {1..35}; do xdotool getmouselocation; sleep 0.1; done; kill \$!" > $t/xy
 xs=$(sed 's/x:\([0-9]*\).*/\1/' $t/xy)
 x0=${xs%%$'\n'*}
